@@ -1,0 +1,7 @@
+namespace RalnoNex.Islemci
+{
+    public enum IslemBildirimTipi
+    {
+        Basarili, Bilgi, Uyari, Hata,
+    }
+}

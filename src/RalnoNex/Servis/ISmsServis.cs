@@ -1,0 +1,7 @@
+namespace RalnoNex.Servis
+{
+    public interface ISmsServis : IServis
+    {
+        void Gonder(string telefon, string mesaj);
+    }
+}
