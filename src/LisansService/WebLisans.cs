@@ -1,5 +1,6 @@
 namespace LisansService {
     using System.Runtime.Serialization;
+    using ServiceReference1;
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -1,5 +1,7 @@
 namespace LisansService
 {
+    using ServiceReference1;
+
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.2")]
     public class WebLisansServiceSoapClient : System.ServiceModel.ClientBase<WebLisansServiceSoap>, WebLisansServiceSoap

@@ -1,4 +1,6 @@
 namespace ServiceReference1 {
+    using LisansService;
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.2")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class WebLisansServiceSoapClient : System.ServiceModel.ClientBase<WebLisansServiceSoap>, WebLisansServiceSoap {

@@ -1,0 +1,11 @@
+using System.Data;
+
+namespace RalnoNex.Servis
+{
+    public class GenelServis : ServisTemel
+    {
+        public GenelServis(IDbConnection db, IAktifKullanici aktifKullanici) : base(db, aktifKullanici)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Data;
+
+namespace RalnoNex.Servis
+{
+    public class SatisServis : ServisTemel
+    {
+        public SatisServis(IDbConnection db, IAktifKullanici aktifKullanici) : base(db, aktifKullanici)
+        {
+        }
+    }
+}
