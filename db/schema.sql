@@ -174,6 +174,32 @@ CREATE TABLE SIPARISDETAY (
 
 -- Stock counts (issue 7)
 
+CREATE TABLE SAYIM (
+    ID serial PRIMARY KEY,
+    BELGEKODU varchar(50),
+    BELGETARIHI timestamp NOT NULL DEFAULT now(),
+    DEPOID int,
+    GRUPID int NOT NULL DEFAULT 0,
+    ACIKLAMA varchar(500),
+    CREATEDATE timestamp,
+    CREATEUSERID int,
+    CHANGEDATE timestamp,
+    CHANGEUSERID int
+);
+
+-- MIKTAR: the counted quantity in the line's unit.
+CREATE TABLE SAYIMDETAY (
+    ID serial PRIMARY KEY,
+    SAYIMID int NOT NULL,
+    STOKID int NOT NULL,
+    MIKTAR double precision NOT NULL DEFAULT 0,
+    BIRIMID int,
+    BIRIMCARPAN double precision NOT NULL DEFAULT 1
+);
+
+-- Numbers the document codes of group counts (SYM1, SYM2, ...).
+CREATE SEQUENCE SAYIMNO;
+
 -- Shipments between warehouses (issue 8)
 
 -- General and licensing (issue 9)
