@@ -197,9 +197,6 @@ CREATE TABLE SAYIMDETAY (
     BIRIMCARPAN double precision NOT NULL DEFAULT 1
 );
 
--- Numbers the document codes of group counts (SYM1, SYM2, ...).
-CREATE SEQUENCE SAYIMNO;
-
 -- Shipments between warehouses (issue 8)
 
 -- General and licensing (issue 9)

@@ -108,7 +108,7 @@ namespace RalnoNex.Tests
 
             Assert.True((bool)cevap["basarili"]);
             var belge = (await Getir($"api/Sayim/GetSayimBrowse?depoId={depo}"))["sonuc"]["sayimBrowse"].AsArray().Single();
-            Assert.StartsWith("SYM", (string)belge["belgekodu"]);
+            Assert.Equal($"SYM{belge["id"]}", (string)belge["belgekodu"]);
             Assert.Equal((grup, 2), ((int)belge["grupid"], (int)belge["satirsayisi"]));
             var satirlar = (await Getir($"api/Sayim/GetSayimDetayBrowse?belgeId={belge["id"]}"))["sonuc"]["sayimDetayBrowse"].AsArray();
             Assert.Equal(new[] { (a, 0.0), (b, 0.0) }, satirlar.Select(s => ((int)s["stokid"], (double)s["miktar"])));

@@ -82,11 +82,11 @@ namespace RalnoNex.Servis
 
         public async Task GrupSayimOlustur(int grupId, int depoId)
         {
-            var no = await _db.ExecuteScalarAsync<long>("SELECT nextval('SAYIMNO')");
             var satirlar = await _db.QueryAsync<SayimDetayRow>(
                 "SELECT ID AS STOKID, BIRIMID, 1.0::float8 AS BIRIMCARPAN FROM STOK WHERE GRUPID = @grupId ORDER BY ID", new { grupId });
-            var sayim = new SayimRow { BELGEKODU = "SYM" + no, BELGETARIHI = DateTime.Today, DEPOID = depoId, GRUPID = grupId };
-            await Kaydet(sayim, satirlar);
+            var sayim = new SayimRow { BELGETARIHI = DateTime.Today, DEPOID = depoId, GRUPID = grupId };
+            var id = await Kaydet(sayim, satirlar);
+            await _db.ExecuteAsync("UPDATE SAYIM SET BELGEKODU = 'SYM' || ID WHERE ID = @id", new { id });
         }
 
         private Task<int> Kaydet(SayimRow sayim, IEnumerable<SayimDetayRow> satirlar)
