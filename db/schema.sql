@@ -172,6 +172,92 @@ CREATE TABLE SIPARISDETAY (
 
 -- Dispatch notes (issue 6)
 
+CREATE TABLE IRSALIYETALEP (
+    ID serial PRIMARY KEY,
+    BELGEKODU varchar(50),
+    BELGETARIHI timestamp NOT NULL DEFAULT now(),
+    CARIID int NOT NULL DEFAULT 0,
+    DEPOID int NOT NULL DEFAULT 0,
+    ACIKLAMA varchar(500),
+    DURUMU int NOT NULL DEFAULT 0,
+    DURUMACIKLAMA varchar(100),
+    IRSTYPE int NOT NULL DEFAULT 0,
+    SIPARISID int,
+    CREATEDATE timestamp,
+    CREATEUSERID int,
+    CHANGEDATE timestamp,
+    CHANGEUSERID int
+);
+
+CREATE TABLE IRSALIYETALEPDETAY (
+    ID serial PRIMARY KEY,
+    IRSALIYETALEPID int NOT NULL,
+    STOKID int NOT NULL,
+    KALEMNO int NOT NULL DEFAULT 0,
+    SIPARISMIKTARI double precision NOT NULL DEFAULT 0,
+    BIRIMID int NOT NULL DEFAULT 0,
+    BIRIMCARPAN double precision NOT NULL DEFAULT 1,
+    IRSALIYEMIKTARI double precision NOT NULL DEFAULT 0,
+    ACIKLAMA varchar(500),
+    SIPARISID int,
+    OKUTMANO int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IRSALIYE (
+    ID serial PRIMARY KEY,
+    BELGEKODU varchar(50),
+    BELGETARIHI timestamp NOT NULL DEFAULT now(),
+    DEPOID int NOT NULL DEFAULT 0,
+    HAREKETTIPID int NOT NULL DEFAULT 0,
+    VADETARIHI timestamp,
+    DURUMU varchar(20),
+    CARIID int NOT NULL DEFAULT 0,
+    CARIADRESID int NOT NULL DEFAULT 0,
+    FIYATTIPID int NOT NULL DEFAULT 0,
+    ISKDVDAHIL int NOT NULL DEFAULT 0,
+    ISVADELI int NOT NULL DEFAULT 0,
+    SATISTIPI varchar(20),
+    ACIKLAMA varchar(500),
+    ISKONTO1 double precision NOT NULL DEFAULT 0,
+    ISKONTO2 double precision NOT NULL DEFAULT 0,
+    ISKONTO3 double precision NOT NULL DEFAULT 0,
+    ISKONTOTUTAR double precision NOT NULL DEFAULT 0,
+    KDVTUTARI double precision NOT NULL DEFAULT 0,
+    INDIRIMTUTARI double precision NOT NULL DEFAULT 0,
+    YUVARLAMATUTARI double precision NOT NULL DEFAULT 0,
+    ARATOPLAM double precision NOT NULL DEFAULT 0,
+    TOPLAMTUTAR double precision NOT NULL DEFAULT 0,
+    CREATEDATE timestamp,
+    CREATEUSERID int,
+    CHANGEDATE timestamp,
+    CHANGEUSERID int
+);
+
+CREATE TABLE IRSALIYEDETAY (
+    ID serial PRIMARY KEY,
+    IRSALIYEID int NOT NULL,
+    STOKID int NOT NULL,
+    MIKTAR double precision NOT NULL DEFAULT 0,
+    BIRIMID int NOT NULL DEFAULT 0,
+    BIRIMCARPAN double precision NOT NULL DEFAULT 1,
+    BIRIMFIYATI double precision NOT NULL DEFAULT 0,
+    KDV int NOT NULL DEFAULT 0,
+    KDVTUTARI double precision NOT NULL DEFAULT 0,
+    INDIRIMTUTARI double precision NOT NULL DEFAULT 0,
+    TOPLAMTUTAR double precision NOT NULL DEFAULT 0,
+    MALIYETFIYATI double precision NOT NULL DEFAULT 0,
+    ISKONTO1 double precision NOT NULL DEFAULT 0,
+    ISKONTO2 double precision NOT NULL DEFAULT 0,
+    ISKONTO3 double precision NOT NULL DEFAULT 0,
+    ISKONTO4 double precision NOT NULL DEFAULT 0,
+    ISKONTO5 double precision NOT NULL DEFAULT 0,
+    ISKONTO6 double precision NOT NULL DEFAULT 0,
+    MALFAZISK double precision NOT NULL DEFAULT 0,
+    ISKONTOTUTAR double precision NOT NULL DEFAULT 0,
+    URUNISKONTOTUTAR double precision NOT NULL DEFAULT 0,
+    ALTISKONTOTUTAR double precision NOT NULL DEFAULT 0
+);
+
 -- Stock counts (issue 7)
 
 -- Shipments between warehouses (issue 8)
