@@ -170,6 +170,109 @@ CREATE TABLE SIPARISDETAY (
 
 -- Invoices (issue 5)
 
+CREATE TABLE FATURA (
+    ID serial PRIMARY KEY,
+    SIPARISID int NOT NULL DEFAULT 0,
+    BELGEKODU varchar(50),
+    BELGETARIHI timestamp NOT NULL DEFAULT now(),
+    DEPOID int,
+    HAREKETTIPID int NOT NULL DEFAULT 0,
+    VADETARIHI timestamp,
+    CARIID int,
+    CARIADRESID int,
+    FIYATTIPID int,
+    ISKDVDAHIL int NOT NULL DEFAULT 0,
+    ISVADELI int NOT NULL DEFAULT 0,
+    SATISTIPI varchar(50),
+    ACIKLAMA varchar(500),
+    ISKONTO1 double precision NOT NULL DEFAULT 0,
+    ISKONTO2 double precision NOT NULL DEFAULT 0,
+    ISKONTO3 double precision NOT NULL DEFAULT 0,
+    ISKONTOTUTAR double precision NOT NULL DEFAULT 0,
+    KDVTUTARI double precision NOT NULL DEFAULT 0,
+    INDIRIMTUTARI double precision NOT NULL DEFAULT 0,
+    YUVARLAMATUTARI double precision NOT NULL DEFAULT 0,
+    ARATOPLAM double precision NOT NULL DEFAULT 0,
+    TOPLAMTUTAR double precision NOT NULL DEFAULT 0,
+    CREATEDATE timestamp,
+    CREATEUSERID int,
+    CHANGEDATE timestamp,
+    CHANGEUSERID int
+);
+
+-- SIPARISDETAYID: the order line the invoice line invoices, 0 for none.
+CREATE TABLE FATURADETAY (
+    ID serial PRIMARY KEY,
+    FATURAID int NOT NULL,
+    SIPARISDETAYID int NOT NULL DEFAULT 0,
+    STOKID int NOT NULL,
+    MIKTAR double precision NOT NULL DEFAULT 0,
+    BIRIMID int,
+    BIRIMCARPAN double precision NOT NULL DEFAULT 1,
+    BIRIMFIYATI double precision NOT NULL DEFAULT 0,
+    KDV int NOT NULL DEFAULT 0,
+    KDVTUTARI double precision NOT NULL DEFAULT 0,
+    INDIRIMTUTARI double precision NOT NULL DEFAULT 0,
+    TOPLAMTUTAR double precision NOT NULL DEFAULT 0,
+    MALIYETFIYATI double precision NOT NULL DEFAULT 0,
+    ISKONTO1 double precision NOT NULL DEFAULT 0,
+    ISKONTO2 double precision NOT NULL DEFAULT 0,
+    ISKONTO3 double precision NOT NULL DEFAULT 0,
+    ISKONTO4 double precision NOT NULL DEFAULT 0,
+    ISKONTO5 double precision NOT NULL DEFAULT 0,
+    ISKONTO6 double precision NOT NULL DEFAULT 0,
+    MALFAZISK double precision NOT NULL DEFAULT 0,
+    ISKONTOTUTAR double precision NOT NULL DEFAULT 0,
+    URUNISKONTOTUTAR double precision NOT NULL DEFAULT 0,
+    ALTISKONTOTUTAR double precision NOT NULL DEFAULT 0
+);
+
+CREATE TABLE FATURATALEP (
+    ID serial PRIMARY KEY,
+    BELGEKODU varchar(50),
+    BELGETARIHI timestamp NOT NULL DEFAULT now(),
+    CARIID int,
+    DEPOID int,
+    ACIKLAMA varchar(500),
+    DURUMU int NOT NULL DEFAULT 0,
+    FATTYPE int NOT NULL DEFAULT 0,
+    SIPARISID int,
+    CREATEDATE timestamp,
+    CREATEUSERID int,
+    CHANGEDATE timestamp,
+    CHANGEUSERID int
+);
+
+CREATE TABLE FATURATALEPDETAY (
+    ID serial PRIMARY KEY,
+    FATURATALEPID int NOT NULL,
+    STOKID int NOT NULL,
+    KALEMNO int NOT NULL DEFAULT 0,
+    SIPARISMIKTARI double precision NOT NULL DEFAULT 0,
+    BIRIMID int,
+    BIRIMCARPAN double precision NOT NULL DEFAULT 1,
+    BIRIMFIYATI double precision NOT NULL DEFAULT 0,
+    FATURAMIKTARI double precision NOT NULL DEFAULT 0,
+    ACIKLAMA varchar(500),
+    SIPARISID int,
+    OKUTMANO int NOT NULL DEFAULT 0
+);
+
+-- Pre-record of an invoice, checked against the invoice with the same CARIID and BELGEKODU.
+CREATE TABLE FATURAONKAYIT (
+    ID serial PRIMARY KEY,
+    BELGEKODU varchar(50),
+    BELGETARIHI timestamp NOT NULL DEFAULT now(),
+    CARIID int,
+    DEPOID int,
+    ACIKLAMA varchar(500),
+    TOPLAMTUTAR numeric NOT NULL DEFAULT 0,
+    CREATEDATE timestamp,
+    CREATEUSERID int,
+    CHANGEDATE timestamp,
+    CHANGEUSERID int
+);
+
 -- Dispatch notes (issue 6)
 
 -- Stock counts (issue 7)
