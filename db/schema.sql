@@ -168,6 +168,65 @@ CREATE TABLE SIPARISDETAY (
 
 -- Orders (issue 4): online orders, order requests
 
+-- Orders from online platforms; ISTOPLANDI 1 once every line is picked (KARSILANANMIKTAR).
+CREATE TABLE ONLINESIPARIS (
+    ID serial PRIMARY KEY,
+    SUBEID int NOT NULL DEFAULT 0,
+    PLATFORMTYPE int NOT NULL DEFAULT 0,
+    ORDERSTATE int NOT NULL DEFAULT 0,
+    ORDERID varchar(100),
+    BELGETARIHI timestamp NOT NULL DEFAULT now(),
+    DELIVERYTIME timestamp,
+    CUSTOMERNAME varchar(200),
+    ACIKLAMA varchar(500),
+    TOPLAMTUTAR double precision NOT NULL DEFAULT 0,
+    ISTOPLANDI int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE ONLINESIPARISDETAY (
+    ID serial PRIMARY KEY,
+    ONLINESIPARISID int NOT NULL,
+    KALEMNO int NOT NULL DEFAULT 0,
+    STOKID int NOT NULL,
+    MIKTAR double precision NOT NULL DEFAULT 0,
+    KARSILANANMIKTAR double precision NOT NULL DEFAULT 0,
+    BIRIMID int,
+    BIRIMCARPAN double precision NOT NULL DEFAULT 1,
+    BIRIMFIYATI double precision NOT NULL DEFAULT 0
+);
+
+-- SIPARISIDS: comma-separated ids of the orders made from the request.
+CREATE TABLE SIPARISTALEP (
+    ID serial PRIMARY KEY,
+    BELGEKODU varchar(50),
+    BELGETARIHI timestamp NOT NULL DEFAULT now(),
+    CARIID int,
+    DEPOID int,
+    ACIKLAMA varchar(500),
+    DURUMU int NOT NULL DEFAULT 0,
+    SIPTYPE int NOT NULL DEFAULT 0,
+    SIPARISID int,
+    SIPARISIDS varchar(500),
+    CREATEDATE timestamp,
+    CREATEUSERID int,
+    CHANGEDATE timestamp,
+    CHANGEUSERID int
+);
+
+CREATE TABLE SIPARISTALEPDETAY (
+    ID serial PRIMARY KEY,
+    SIPARISTALEPID int NOT NULL,
+    KALEMNO int NOT NULL DEFAULT 0,
+    STOKID int NOT NULL,
+    SIPARISMIKTARI double precision NOT NULL DEFAULT 0,
+    BIRIMID int,
+    BIRIMCARPAN double precision NOT NULL DEFAULT 1,
+    BIRIMFIYATI double precision NOT NULL DEFAULT 0,
+    ACIKLAMA varchar(500),
+    SIPARISID int,
+    OKUTMANO int NOT NULL DEFAULT 0
+);
+
 -- Invoices (issue 5)
 
 -- Dispatch notes (issue 6)
