@@ -177,3 +177,77 @@ CREATE TABLE SIPARISDETAY (
 -- Shipments between warehouses (issue 8)
 
 -- General and licensing (issue 9)
+-- The warehouses each user may use; ISRAPOR marks those open to the user's reports.
+CREATE TABLE USERDEPO (
+    ID serial PRIMARY KEY,
+    USERID int NOT NULL,
+    DEPOID int NOT NULL,
+    ISRAPOR int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE MALTOPLAMANEDENI (
+    ID serial PRIMARY KEY,
+    TIP int NOT NULL DEFAULT 0,
+    TIPACIKLAMA varchar(100),
+    KOD varchar(50),
+    ACIKLAMA varchar(200),
+    CREATEDATE timestamp,
+    CREATEUSERID int,
+    CHANGEDATE timestamp,
+    CHANGEUSERID int
+);
+
+CREATE TABLE YETKI (
+    ID serial PRIMARY KEY,
+    USERID int NOT NULL,
+    FORMID int NOT NULL,
+    ISBROWSE boolean NOT NULL DEFAULT false,
+    ISDELETE boolean NOT NULL DEFAULT false,
+    ISUPDATE boolean NOT NULL DEFAULT false,
+    ISINSERT boolean NOT NULL DEFAULT false,
+    ISPRINT boolean NOT NULL DEFAULT false
+);
+
+-- Print designs of a form: PROCEDURES names the set-returning functions (of the document id) that
+-- give the design's data, comma-separated.
+CREATE TABLE PRINTLIST (
+    ID serial PRIMARY KEY,
+    FORMADI varchar(100) NOT NULL,
+    ACIKLAMA varchar(200),
+    DOSYAADI varchar(200),
+    PROCEDURES varchar(500)
+);
+
+CREATE TABLE SETTINGS (
+    ID serial PRIMARY KEY,
+    NAME varchar(100),
+    PARAMETRE varchar(100),
+    DESCRIPTION varchar(200),
+    VALUE varchar(500)
+);
+
+-- A user's own VALUE for a setting.
+CREATE TABLE USERSETTINGS (
+    ID serial PRIMARY KEY,
+    USERID int NOT NULL,
+    SETTINGSID int NOT NULL,
+    VALUE varchar(500)
+);
+
+-- Handheld devices registered under the licence.
+CREATE TABLE ELTERMINALI_MOBILE_USERS (
+    ID serial PRIMARY KEY,
+    IMEI varchar(50) NOT NULL UNIQUE,
+    CIHAZADI varchar(100),
+    VERSIYON varchar(50),
+    CREATEDATE timestamp NOT NULL DEFAULT now(),
+    CHANGEDATE timestamp NOT NULL DEFAULT now()
+);
+
+-- Npgsql calls it as CALL SP_ELTERMINALI_MOBILE_USERS_INSERT_UPDATE("IMEI" := $1, "CIHAZADI" := $2[, "VERSIYON" := $3]).
+CREATE PROCEDURE SP_ELTERMINALI_MOBILE_USERS_INSERT_UPDATE("IMEI" varchar, "CIHAZADI" varchar, "VERSIYON" varchar DEFAULT NULL)
+LANGUAGE sql AS $$
+    INSERT INTO ELTERMINALI_MOBILE_USERS (IMEI, CIHAZADI, VERSIYON) VALUES ("IMEI", "CIHAZADI", "VERSIYON")
+    ON CONFLICT (IMEI) DO UPDATE SET CIHAZADI = EXCLUDED.CIHAZADI,
+        VERSIYON = COALESCE(EXCLUDED.VERSIYON, ELTERMINALI_MOBILE_USERS.VERSIYON), CHANGEDATE = now();
+$$;
