@@ -262,7 +262,7 @@ namespace RalnoNex.Controllers
             else
             {
                 BasicHttpBinding binding = new BasicHttpBinding();
-                EndpointAddress address = new EndpointAddress("http://www.lisanssunucu.example/WebLisansService.asmx");
+                EndpointAddress address = new EndpointAddress(_config["Ayarlar:LisansServisAdresi"]);
 
                 try
                 {

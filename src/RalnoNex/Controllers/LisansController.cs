@@ -1,6 +1,7 @@
 using RalnoNex.Servis;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
+using Microsoft.Extensions.Configuration;
 using System;
 using System.ServiceModel;
 using ServiceReference1;
@@ -13,10 +14,12 @@ namespace RalnoNex.Controllers
     {
 
         private readonly UnitOfWork U;
+        private readonly IConfiguration _config;
 
-        public LisansController(UnitOfWork u)
+        public LisansController(UnitOfWork u, IConfiguration config)
         {
             U = u;
+            _config = config;
         }
 
         [ApiExplorerSettings(IgnoreApi = true)]
@@ -25,7 +28,7 @@ namespace RalnoNex.Controllers
         public IActionResult Kayit([FromBody] CepLisansKayitRequest request)
         {
             BasicHttpBinding basicBinding = new BasicHttpBinding();
-            EndpointAddress endPointAddres = new EndpointAddress(new Uri("http://www.lisans.example/WebLisansService.asmx"));
+            EndpointAddress endPointAddres = new EndpointAddress(new Uri(_config["Ayarlar:CepLisansServisAdresi"]));
             try
             {
                 var servis = new WebLisansServiceSoapClient(basicBinding, endPointAddres);
@@ -44,7 +47,7 @@ namespace RalnoNex.Controllers
         public IActionResult Login(string sifre, string lisansKodu, string imei)
         {
             BasicHttpBinding basicBinding = new BasicHttpBinding();
-            EndpointAddress endPointAddres = new EndpointAddress(new Uri("http://www.lisans.example/WebLisansService.asmx"));
+            EndpointAddress endPointAddres = new EndpointAddress(new Uri(_config["Ayarlar:CepLisansServisAdresi"]));
             try
             {
                 var servis = new WebLisansServiceSoapClient(basicBinding, endPointAddres);
