@@ -176,4 +176,67 @@ CREATE TABLE SIPARISDETAY (
 
 -- Shipments between warehouses (issue 8)
 
+-- Warehouse transfer slips: picked (ISMALTOPLAMA), loaded (ISARACYUKLEME), accepted (ISSEVKKABUL);
+-- MIKROBELGENO: the document the slip was carried over as in the outside accounting system.
+CREATE TABLE DEPOFIS (
+    ID serial PRIMARY KEY,
+    BELGEKODU varchar(50),
+    BELGETARIHI timestamp NOT NULL DEFAULT now(),
+    CIKISDEPOID int,
+    GIRISDEPOID int,
+    HAREKETTIPID int NOT NULL DEFAULT 0,
+    SIPARISGRUPTIPI int,
+    MALTOPLAMAUSERID int,
+    MALTOPLAMATARIHI timestamp,
+    ISMALTOPLAMA int NOT NULL DEFAULT 0,
+    ISARACYUKLEME int NOT NULL DEFAULT 0,
+    ISSEVKKABUL int NOT NULL DEFAULT 0,
+    MIKROBELGENO varchar(50),
+    ISMIKROAKTARIM int NOT NULL DEFAULT 0,
+    TOPLAMTUTAR double precision NOT NULL DEFAULT 0,
+    CREATEDATE timestamp,
+    CREATEUSERID int,
+    CHANGEDATE timestamp,
+    CHANGEUSERID int
+);
+
+CREATE TABLE DEPOFISDETAY (
+    ID serial PRIMARY KEY,
+    DEPOFISID int NOT NULL,
+    KALEMNO int NOT NULL DEFAULT 0,
+    STOKID int NOT NULL,
+    MIKTAR double precision NOT NULL DEFAULT 0,
+    BIRIMID int,
+    BIRIMCARPAN double precision NOT NULL DEFAULT 1,
+    BIRIMFIYATI double precision NOT NULL DEFAULT 0
+);
+
+-- Picked quantities of slip lines; NEDENID: MALTOPLAMANEDENI of a shortfall.
+CREATE TABLE SEVKIYAT (
+    ID serial PRIMARY KEY,
+    DEPOFISID int NOT NULL,
+    DEPOFISDETAYID int NOT NULL,
+    STOKID int NOT NULL,
+    MIKTAR double precision NOT NULL DEFAULT 0,
+    BIRIMID int,
+    BIRIMCARPAN double precision NOT NULL DEFAULT 1,
+    NEDENID int NOT NULL DEFAULT 0
+);
+
+-- Accepted quantities of shipment lines, in the shipment line's unit.
+CREATE TABLE SEVKIYATKABUL (
+    ID serial PRIMARY KEY,
+    SEVKIYATID int NOT NULL,
+    MIKTAR double precision NOT NULL DEFAULT 0,
+    CREATEDATE timestamp,
+    CREATEUSERID int
+);
+
+CREATE TABLE MASRAFTIPI (
+    ID serial PRIMARY KEY,
+    MASRAFADI varchar(200),
+    GRUPADI varchar(200),
+    DAGILIMSEKLI int NOT NULL DEFAULT 0
+);
+
 -- General and licensing (issue 9)
