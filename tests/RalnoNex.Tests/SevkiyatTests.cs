@@ -124,7 +124,7 @@ namespace RalnoNex.Tests
             await Gonder(HttpMethod.Post, S + "MikroUpdate", new { ID = fis, MIKROBELGENO = "MK-77" });
 
             Assert.Equal(new[] { $"{fis} 1", $"{fis} 2", $"{bos} 1" }, Db.Query<string>("SELECT DEPOFISID || ' ' || KALEMNO FROM DEPOFISDETAY ORDER BY ID"));
-            Assert.Equal("15 MK-77 1", Db.ExecuteScalar<string>("SELECT TOPLAMTUTAR || ' ' || MIKROBELGENO || ' ' || ISMIKROAKTARIM FROM DEPOFIS WHERE ID = @fis", new { fis }));
+            Assert.Equal("MK-77 1", Db.ExecuteScalar<string>("SELECT MIKROBELGENO || ' ' || ISMIKROAKTARIM FROM DEPOFIS WHERE ID = @fis", new { fis }));
         }
 
         [Fact]

@@ -92,9 +92,7 @@ namespace RalnoNex.Servis
         /// </summary>
         public async Task<NavigationResponse> Navigation(Enums.NavigationType navigationType, string tableName, string whereCondition, int currentId)
         {
-            using var transaction = IslemBaslat();
-            await _db.ExecuteAsync("SET TRANSACTION READ ONLY", transaction: transaction);
-            var tablo = await _db.ExecuteScalarAsync<string>("SELECT to_regclass(@tableName)::text", new { tableName }, transaction)
+            var tablo = await _db.ExecuteScalarAsync<string>("SELECT to_regclass(@tableName)::text", new { tableName })
                 ?? throw new Exception("Tablo bulunamadı: " + tableName);
             var (toplam, yon) = navigationType switch
             {
@@ -107,7 +105,7 @@ namespace RalnoNex.Servis
 
             return await _db.QuerySingleAsync<NavigationResponse>(
                 $"SELECT COALESCE({toplam}(ID) FILTER (WHERE TRUE{yon}), @currentId) AS ID, COUNT(*)::int AS RECORDCOUNT FROM {tablo} WHERE {kosul}",
-                new { currentId }, transaction);
+                new { currentId });
         }
 
         public async Task<List<Log>> LogKayitlari(int formId, DateTime ilkTarih)

@@ -120,14 +120,13 @@ namespace RalnoNex.Servis
         }
 
         /// <summary>
-        /// Adds the line as the slip's next KALEMNO and its amount to the slip's TOPLAMTUTAR.
+        /// Adds the line as the slip's next KALEMNO.
         /// </summary>
         public async Task DepoFisDetayInsert(DepoFisDetay param)
         {
             await _db.ExecuteAsync(@"
-                WITH D AS (INSERT INTO DEPOFISDETAY (DEPOFISID, KALEMNO, STOKID, MIKTAR, BIRIMID, BIRIMCARPAN, BIRIMFIYATI)
-                           SELECT @DEPOFISID, COALESCE(MAX(KALEMNO), 0) + 1, @STOKID, @MIKTAR, @BIRIMID, @BIRIMCARPAN, @BIRIMFIYATI FROM DEPOFISDETAY WHERE DEPOFISID = @DEPOFISID)
-                UPDATE DEPOFIS SET TOPLAMTUTAR = TOPLAMTUTAR + @MIKTAR * @BIRIMFIYATI WHERE ID = @DEPOFISID", param);
+                INSERT INTO DEPOFISDETAY (DEPOFISID, KALEMNO, STOKID, MIKTAR, BIRIMID, BIRIMCARPAN, BIRIMFIYATI)
+                SELECT @DEPOFISID, COALESCE(MAX(KALEMNO), 0) + 1, @STOKID, @MIKTAR, @BIRIMID, @BIRIMCARPAN, @BIRIMFIYATI FROM DEPOFISDETAY WHERE DEPOFISID = @DEPOFISID", param);
         }
 
         public Task<UrunSevkMukerrerResponse> UrunSevkiyatMukerrerKontrol(UrunSevkMukerrerRequest param)
