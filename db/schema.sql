@@ -166,6 +166,76 @@ CREATE TABLE SIPARISDETAY (
 
 -- Stocks (issue 3): lookups, prices, barcodes, labels
 
+CREATE TABLE DEPARTMAN (
+    ID serial PRIMARY KEY,
+    DEPARTMANKODU varchar(50),
+    DEPARTMANADI varchar(200)
+);
+
+CREATE TABLE REYON (
+    ID serial PRIMARY KEY,
+    REYONKODU varchar(50),
+    REYONADI varchar(200)
+);
+
+CREATE TABLE HOL (
+    ID serial PRIMARY KEY,
+    HOLKODU varchar(50),
+    HOLADI varchar(200)
+);
+
+CREATE TABLE UNITE (
+    ID serial PRIMARY KEY,
+    UNITEKODU varchar(50),
+    UNITEADI varchar(200)
+);
+
+-- The stock's hol and unite in a branch (DEPO.SUBEID).
+CREATE TABLE STOKHOLUNITE (
+    ID serial PRIMARY KEY,
+    STOKID int NOT NULL,
+    SUBEID int NOT NULL,
+    HOLID int,
+    UNITEID int
+);
+
+-- A stock's price of a price type in a warehouse.
+CREATE TABLE STOKFIYAT (
+    ID serial PRIMARY KEY,
+    STOKID int NOT NULL,
+    FIYATTIPID int NOT NULL,
+    DEPOID int NOT NULL,
+    FIYAT double precision NOT NULL DEFAULT 0,
+    CHANGEDATE timestamp NOT NULL DEFAULT now()
+);
+
+-- Which supplier (CARIID) supplies which stock, in which branch.
+CREATE TABLE CARISTOK (
+    ID serial PRIMARY KEY,
+    CARIID int NOT NULL,
+    STOKID int NOT NULL,
+    SUBEID int,
+    CHANGEDATE timestamp NOT NULL DEFAULT now()
+);
+
+-- Label designs.
+CREATE TABLE BARKODETIKET (
+    ID serial PRIMARY KEY,
+    ETIKETADI varchar(100),
+    DOSYAADI varchar(200)
+);
+
+-- Label print queue: ADET labels of design ETIKETID for STOKID; SUBEID is null for the centre.
+CREATE TABLE BARKODBASIM (
+    ID serial PRIMARY KEY,
+    ETIKETID int,
+    STOKID int NOT NULL,
+    ADET int NOT NULL DEFAULT 1,
+    SUBEID int,
+    CREATEUSERID int,
+    CREATEDATE timestamp NOT NULL DEFAULT now()
+);
+
 -- Orders (issue 4): online orders, order requests
 
 -- Invoices (issue 5)
