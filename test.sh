@@ -6,6 +6,7 @@ cd "$(dirname "$0")"
 export RALNONEX_TEST_DB="${RALNONEX_TEST_DB:-ralnonex_test}"
 db/kur.sh "$RALNONEX_TEST_DB"
 # The scale stand-in on the port of appsettings (Terazi:Port), with the weight the scale test reads.
+rm -f /tmp/ralnonex-terazi
 stubs/terazi.sh 1.250 &
 terazi=$!
 trap 'kill $terazi' EXIT
