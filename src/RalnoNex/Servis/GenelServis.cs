@@ -87,8 +87,8 @@ namespace RalnoNex.Servis
         }
 
         /// <summary>
-        /// tableName must name a table; whereCondition is the caller's SQL condition, run in a
-        /// read-only transaction. Where no row lies in that direction, the answer stays on currentId.
+        /// tableName must name a table; whereCondition is the caller's SQL condition. Where no row
+        /// lies in that direction, the answer stays on currentId.
         /// </summary>
         public async Task<NavigationResponse> Navigation(Enums.NavigationType navigationType, string tableName, string whereCondition, int currentId)
         {
