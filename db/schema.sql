@@ -209,6 +209,16 @@ CREATE TABLE STOKFIYAT (
     CHANGEDATE timestamp NOT NULL DEFAULT now()
 );
 
+-- A stock's settings in a warehouse, kept by the store's system; no row reads the defaults.
+CREATE TABLE STOKDEPO (
+    ID serial PRIMARY KEY,
+    STOKID int NOT NULL,
+    DEPOID int NOT NULL,
+    AKTIF boolean NOT NULL DEFAULT true,
+    SIPARISAKTIF boolean NOT NULL DEFAULT true,
+    ASGARILIMIT double precision NOT NULL DEFAULT 0
+);
+
 -- Which supplier (CARIID) supplies which stock, in which branch.
 CREATE TABLE CARISTOK (
     ID serial PRIMARY KEY,

@@ -149,14 +149,20 @@ namespace RalnoNex.Tests
             Ekle("CARISTOK", new { STOKID = stok, SUBEID = 2, CARIID = Ekle("CARI", new { CARIKODU = "T1", CARIADI = "Tedarikci" }) });
             foreach (var (d, gun, tip, m) in new[] { (merkez, 50, "ALIS", 200.0), (depo, 60, "ALIS", 100.0), (depo, 40, "SATIS", -20.0), (depo, 10, "SATIS", -30.0) })
                 Ekle("STOKHAREKET", new { DEPOID = d, STOKID = stok, BELGETARIHI = DateTime.Today.AddDays(-gun), HAREKETTIPI = tip, MIKTAR = m });
+            var siparis = Ekle("SIPARIS", new { DEPOID = depo });
+            foreach (var (m, k, c) in new[] { (24.0, 4.0, 1.0), (2.0, 0.0, 12.0), (5.0, 5.0, 1.0) })
+                Ekle("SIPARISDETAY", new { SIPARISID = siparis, STOKID = stok, MIKTAR = m, KARSILANANMIKTAR = k, BIRIMCARPAN = c });
+            Ekle("STOKDEPO", new { STOKID = stok, DEPOID = depo, AKTIF = true, SIPARISAKTIF = false, ASGARILIMIT = 15.0 });
+            Ekle("DEPO", new { SUBEID = 2, DEPOADI = "Sube2" });
 
             var cevap = (await Al($"UrunInceleme?stokId={stok}&depoId={depo}&subeId=2"))["sonuc"];
 
             var kart = cevap["stokBilgisi"];
             Assert.Equal($"50 Tedarikci {DateTime.Today.AddDays(-10):s}", $"{kart["bakiye"]} {kart["tedarikciadi"]} {kart["soncikistarihi"]}");
             Assert.Equal("12.5 15 25", Sec(cevap["fiyatBilgileri"], f => $"{f["kdvharic"]} {f["kdvdahil"]} {f["karyuzde"]}"));
-            Assert.Equal("Sube 50 200 12.5 60 50 30 30 10 50", Sec(cevap["bakiyeBilgileri"], b => string.Join(" ", new[] { "depoadi", "bakiye", "merkezbakiye", "fiyat",
-                "rafgunu", "satismiktari", "soN30GUNLUKSATIS", "kacgundebirhareketediyor", "kacgundurraftabekliyor", "stokdevirgunu" }.Select(k => b[k]))));
+            Assert.Equal("Sube 50 200 12.5 60 50 30 30 10 50 44 true false 15|Sube2 0 200 0 0 0 0 0 0 0 0 true true 0", string.Join("|", cevap["bakiyeBilgileri"].AsArray().Select(b =>
+                string.Join(" ", new[] { "depoadi", "bakiye", "merkezbakiye", "fiyat", "rafgunu", "satismiktari", "soN30GUNLUKSATIS", "kacgundebirhareketediyor",
+                    "kacgundurraftabekliyor", "stokdevirgunu", "siparismiktari", "aktif", "siparisaktif", "asgarilimit" }.Select(k => b[k])))));
             Assert.Equal("-30 -20 100", Sec(cevap["hareketBilgileri"], h => h["miktar"]));
         }
 

@@ -167,6 +167,8 @@ namespace RalnoNex.Servis
         /// <summary>
         /// The product detail. Sales are the movements of type SATIS; an entry adds, an exit
         /// subtracts. Prices are without KDV; KARYUZDE is the margin over the card's ALISFIYATI.
+        /// SIPARISMIKTARI is what the warehouse's order lines still lack, in base units; AKTIF,
+        /// SIPARISAKTIF and ASGARILIMIT come from STOKDEPO, or its defaults.
         /// </summary>
         public async Task<UrunIncelemeResult> UrunInceleme(int stokId, int depoId, int subeId)
         {
@@ -194,8 +196,11 @@ namespace RalnoNex.Servis
                        COALESCE(CURRENT_DATE - H.ILKGIRISTARIHI::date, 0) AS RAFGUNU,
                        COALESCE((CURRENT_DATE - H.ILKGIRISTARIHI::date) / NULLIF(H.CIKISSAYISI, 0), 0)::int AS KACGUNDEBIRHAREKETEDIYOR,
                        COALESCE(CURRENT_DATE - COALESCE(H.SONCIKISTARIHI, H.ILKGIRISTARIHI)::date, 0) AS KACGUNDURRAFTABEKLIYOR,
-                       COALESCE(round(H.BAKIYE * 30 / NULLIF(H.SON30GUNLUKSATIS, 0)), 0)::int AS STOKDEVIRGUNU
-                FROM DEPO D JOIN STOK S ON S.ID = @stokId
+                       COALESCE(round(H.BAKIYE * 30 / NULLIF(H.SON30GUNLUKSATIS, 0)), 0)::int AS STOKDEVIRGUNU,
+                       (SELECT COALESCE(SUM((X.MIKTAR - X.KARSILANANMIKTAR) * X.BIRIMCARPAN), 0) FROM SIPARISDETAY X JOIN SIPARIS Y ON Y.ID = X.SIPARISID
+                        WHERE Y.DEPOID = D.ID AND X.STOKID = @stokId AND X.MIKTAR > X.KARSILANANMIKTAR) AS SIPARISMIKTARI,
+                       COALESCE(A.AKTIF, true) AS AKTIF, COALESCE(A.SIPARISAKTIF, true) AS SIPARISAKTIF, COALESCE(A.ASGARILIMIT, 0) AS ASGARILIMIT
+                FROM DEPO D JOIN STOK S ON S.ID = @stokId LEFT JOIN STOKDEPO A ON A.STOKID = S.ID AND A.DEPOID = D.ID
                 CROSS JOIN LATERAL (SELECT COALESCE(SUM(MIKTAR), 0) AS BAKIYE, MIN(BELGETARIHI) FILTER (WHERE MIKTAR > 0) AS ILKGIRISTARIHI,
                     MAX(BELGETARIHI) FILTER (WHERE MIKTAR < 0) AS SONCIKISTARIHI, COUNT(*) FILTER (WHERE MIKTAR < 0) AS CIKISSAYISI,
                     COALESCE(-SUM(MIKTAR) FILTER (WHERE HAREKETTIPI = 'SATIS'), 0) AS SATISMIKTARI,
