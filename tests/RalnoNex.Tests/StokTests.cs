@@ -131,7 +131,7 @@ namespace RalnoNex.Tests
 
             var tek = await Al($"GetDepoStokBakiye?DepoId={depo}&StokId=1");
             var uc = (await Al($"GetStokDepoBakiye?depoid={depo}&stokid=1"))["sonuc"];
-            var toplu = await Yolla("GetStokTopluBakiye", new { DepoId = depo, StokIds = "1,2" });
+            var toplu = await Yolla("GetStokTopluBakiye", new { DepoId = depo, StokIds = "1, 1,2" });
 
             Assert.Equal(70.0, (double)tek["sonuc"]["bakiye"]);
             Assert.Equal("70/200/275", $"{uc["depobakiye"]}/{uc["merkezbakiye"]}/{uc["genelbakiye"]}");

@@ -160,7 +160,7 @@ namespace RalnoNex.Servis
             return _db.QueryAsync<T>(@"
                 SELECT I.STOKID, COALESCE(SUM(H.MIKTAR) FILTER (WHERE H.DEPOID = @depoId), 0) AS DEPOBAKIYE,
                        COALESCE(SUM(H.MIKTAR) FILTER (WHERE D.ISMERKEZ), 0) AS MERKEZBAKIYE, COALESCE(SUM(H.MIKTAR), 0) AS GENELBAKIYE
-                FROM unnest(@stokIds) AS I(STOKID) LEFT JOIN STOKHAREKET H ON H.STOKID = I.STOKID LEFT JOIN DEPO D ON D.ID = H.DEPOID
+                FROM (SELECT DISTINCT unnest(@stokIds)) AS I(STOKID) LEFT JOIN STOKHAREKET H ON H.STOKID = I.STOKID LEFT JOIN DEPO D ON D.ID = H.DEPOID
                 GROUP BY I.STOKID ORDER BY I.STOKID", new { depoId, stokIds });
         }
 
