@@ -100,25 +100,27 @@ namespace RalnoNex.Tests
             var cari = Ekle("CARI", new { CARIKODU = "C1", CARIADI = "Yilmaz" });
             var adres = Ekle("CARIADRES", new { CARIID = cari, ADRES = "Merkez" });
             var birim = Ekle("BIRIM", new { BIRIMADI = "KOLI" });
-            var sip = Ekle("SIPARIS", new { BELGEKODU = "SP1", CARIID = cari, CARIADRESID = adres, DEPOID = 3, FIYATTIPID = 2, ISKDVDAHIL = 1, ISVADELI = 1 });
+            var sip = Ekle("SIPARIS", new { BELGEKODU = "SP1", CARIID = cari, CARIADRESID = adres, DEPOID = 3, FIYATTIPID = 2, ISKDVDAHIL = 1, ISVADELI = 1, VADETARIHI = new DateTime(2024, 7, 15) });
             var s1 = Ekle("SIPARISDETAY", new { SIPARISID = sip, KALEMNO = 1, STOKID = 1, MIKTAR = 10.0, BIRIMID = birim, BIRIMFIYATI = 5.0, KDV = 10 });
             var s2 = Ekle("SIPARISDETAY", new { SIPARISID = sip, KALEMNO = 2, STOKID = 2, MIKTAR = 4.0 });
+            var s3 = Ekle("SIPARISDETAY", new { SIPARISID = sip, KALEMNO = 3, STOKID = 3, MIKTAR = 10.0, BIRIMCARPAN = 12.0 });
 
             var main = (await Getir("api/Fatura/GetFaturaSiparisMain?ID=" + sip))["sonuc"]["faturalar"].AsArray().Single();
-            Assert.Equal((0, sip, "SP1", "Yilmaz", "Merkez", 3, 2, 1, 1),
+            Assert.Equal((0, sip, "SP1", "Yilmaz", "Merkez", 3, 2, 1, 1, "2024-07-15T00:00:00"),
                 ((int)main["id"], (int)main["siparisid"], (string)main["siparisno"], (string)main["cariadi"], (string)main["adres"],
-                 (int)main["depoid"], (int)main["fiyattipid"], (int)main["iskdvdahil"], (int)main["isvadeli"]));
+                 (int)main["depoid"], (int)main["fiyattipid"], (int)main["iskdvdahil"], (int)main["isvadeli"], (string)main["vadetarihi"]));
             var satir = (await Getir("api/Fatura/GetFaturaSiparisDetay?BelgeID=" + sip))["sonuc"]["faturaDetaylari"][0];
             Assert.Equal((s1, 10.0, "KOLI", 5.0, 10), ((int)satir["siparisdetayid"], (double)satir["sipbakiye"], (string)satir["birim"], (double)satir["birimfiyati"], (int)satir["kdv"]));
 
-            var detay = new[] { new { ID = 0, SIPARISDETAYID = s1, STOKID = 1, MIKTAR = 3.0 }, new { ID = 0, SIPARISDETAYID = s2, STOKID = 2, MIKTAR = 4.0 } };
+            var detay = new[] { new { ID = 0, SIPARISDETAYID = s1, STOKID = 1, MIKTAR = 3.0, BIRIMCARPAN = 0.0 }, new { ID = 0, SIPARISDETAYID = s2, STOKID = 2, MIKTAR = 4.0, BIRIMCARPAN = 0.0 },
+                new { ID = 0, SIPARISDETAYID = s3, STOKID = 3, MIKTAR = 24.0, BIRIMCARPAN = 1.0 } };
             await Gonder(HttpMethod.Post, "api/Fatura/FaturaEkleGuncelle", new { main = new { ID = 0, SIPARISID = sip }, detay });
             await Gonder(HttpMethod.Post, "api/Fatura/FaturaEkleGuncelle", new { main = new { ID = 0, SIPARISID = sip }, detay = detay.Take(1) });
 
-            var kalan = (await Getir("api/Fatura/GetFaturaSiparisDetay?BelgeID=" + sip))["sonuc"]["faturaDetaylari"].AsArray().Single();
-            Assert.Equal((s1, 4.0, 4.0), ((int)kalan["siparisdetayid"], (double)kalan["miktar"], (double)kalan["sipbakiye"]));
+            var kalan = (await Getir("api/Fatura/GetFaturaSiparisDetay?BelgeID=" + sip))["sonuc"]["faturaDetaylari"];
+            Assert.Equal(new[] { (s1, 4.0, 4.0), (s3, 8.0, 8.0) }, kalan.AsArray().Select(k => ((int)k["siparisdetayid"], (double)k["miktar"], (double)k["sipbakiye"])));
             var faturaSatirlari = (await Getir("api/Fatura/GetFaturaDetayList?BelgeID=1"))["sonuc"]["faturaDetaylari"];
-            Assert.Equal(new[] { 4.0, 0.0 }, Sayilar(faturaSatirlari, "sipbakiye"));
+            Assert.Equal(new[] { 4.0, 0.0, 8.0 }, Sayilar(faturaSatirlari, "sipbakiye"));
         }
 
         [Fact]

@@ -13,8 +13,9 @@ namespace RalnoNex.Servis
         {
         }
 
-        // What of the order line sd is still not invoiced.
-        private const string SiparisBakiyesi = "(sd.MIKTAR - (SELECT COALESCE(SUM(x.MIKTAR), 0) FROM FATURADETAY x WHERE x.SIPARISDETAYID = sd.ID))";
+        // What of the order line sd is still not invoiced, in the order line's unit; an invoice
+        // line saved without BIRIMCARPAN (0) is in base units.
+        private const string SiparisBakiyesi = "(sd.MIKTAR - (SELECT COALESCE(SUM(x.MIKTAR * COALESCE(NULLIF(x.BIRIMCARPAN, 0), 1)), 0) FROM FATURADETAY x WHERE x.SIPARISDETAYID = sd.ID) / sd.BIRIMCARPAN)";
 
         // Filters shared by the request and invoice lists on the header alias h.
         private const string BelgeFiltresi = @"(@ID IS NULL OR h.ID = @ID)
@@ -114,7 +115,7 @@ namespace RalnoNex.Servis
         {
             var faturalar = await _db.QueryAsync<FaturaRow>(@"
                 SELECT 0 AS ID, s.ID AS SIPARISID, s.BELGEKODU AS SIPARISNO, s.DEPOID, s.CARIID, c.CARIKODU, c.CARIADI, s.CARIADRESID, a.ADRES,
-                       s.FIYATTIPID, s.ISKDVDAHIL, s.ISVADELI
+                       s.FIYATTIPID, s.ISKDVDAHIL, s.ISVADELI, s.VADETARIHI
                 FROM SIPARIS s
                 LEFT JOIN CARI c ON c.ID = s.CARIID
                 LEFT JOIN CARIADRES a ON a.ID = s.CARIADRESID
