@@ -29,8 +29,8 @@ namespace RalnoNex.Tests
         public async Task IrsaliyeTalebiKaydedilirListelenirSilinir()
         {
             await Hazirla();
-            var s1 = Ekle("SIPARIS", new { BELGEKODU = "SP1" });
-            var s2 = Ekle("SIPARIS", new { BELGEKODU = "SP2" });
+            var s1 = Ekle("SIPARIS", new { BELGEKODU = "SP-Z" });
+            var s2 = Ekle("SIPARIS", new { BELGEKODU = "SP-A" });
             var talep = new { ID = 0, BELGEKODU = "IT1", BELGETARIHI = new DateTime(2024, 3, 1), CARIID = cari, DEPOID = depo, DURUMU = 1, IRSTYPE = 2, SIPARISID = s1 };
             var detay = new[] { s1, s2, s1 }.Select((s, i) => new { ID = 0, STOKID = stok, KALEMNO = i + 1, BIRIMID = birim, BIRIMCARPAN = 6.0, IRSALIYEMIKTARI = 2.0, SIPARISID = (int?)s });
 
@@ -38,7 +38,7 @@ namespace RalnoNex.Tests
             var t = (await Getir("api/Irsaliye/GetIrsaliyeTalepList"))["sonuc"]["irsaliyeTalepleri"].AsArray().Single();
             var d = (await Getir($"api/Irsaliye/GetIrsaliyeTalepDetayList?BelgeID={t["id"]}"))["sonuc"]["irsaliyeTalepDetaylari"].AsArray();
 
-            Assert.Equal(new[] { "Yilmaz Gida", "Merkez", "SP1", $"{s1},{s2}", "SP1,SP2" },
+            Assert.Equal(new[] { "Yilmaz Gida", "Merkez", "SP-Z", $"{s1},{s2}", "SP-Z,SP-A" },
                 new[] { "cariadi", "depoadi", "sipariskodu", "siparisids", "siparisbelgekodlari" }.Select(k => (string)t[k]));
             Assert.Equal(new[] { 1, 2, 3 }, d.Select(x => (int)x["kalemno"]));
             Assert.Equal("S1 Un Koli", $"{d[0]["stokkodu"]} {d[0]["stokadi"]} {d[0]["birim"]}");

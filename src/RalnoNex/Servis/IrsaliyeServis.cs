@@ -30,14 +30,13 @@ namespace RalnoNex.Servis
         public async Task<IrsaliyeTalepResult> GetIrsaliyeTalepList(int? ID, DateTime? IlkTarih, DateTime? SonTarih, int? DepoID, int? IrsType, int? Durumu, int? CariID, string BelgeKodu)
         {
             var talepler = await _db.QueryAsync<IrsaliyeTalepRow>(@"
-                SELECT T.*, C.CARIKODU, C.CARIADI, D.DEPOKODU, D.DEPOADI, S.BELGEKODU AS SIPARISKODU,
-                    (SELECT string_agg(DISTINCT TD.SIPARISID::text, ',') FROM IRSALIYETALEPDETAY TD WHERE TD.IRSALIYETALEPID = T.ID) AS SIPARISIDS,
-                    (SELECT string_agg(DISTINCT SS.BELGEKODU, ',') FROM SIPARIS SS
-                     WHERE SS.ID IN (SELECT TD.SIPARISID FROM IRSALIYETALEPDETAY TD WHERE TD.IRSALIYETALEPID = T.ID)) AS SIPARISBELGEKODLARI
+                SELECT T.*, C.CARIKODU, C.CARIADI, D.DEPOKODU, D.DEPOADI, S.BELGEKODU AS SIPARISKODU, O.SIPARISIDS, O.SIPARISBELGEKODLARI
                 FROM IRSALIYETALEP T
                 LEFT JOIN CARI C ON C.ID = T.CARIID
                 LEFT JOIN DEPO D ON D.ID = T.DEPOID
                 LEFT JOIN SIPARIS S ON S.ID = T.SIPARISID
+                LEFT JOIN LATERAL (SELECT string_agg(SS.ID::text, ',' ORDER BY SS.ID) AS SIPARISIDS, string_agg(SS.BELGEKODU, ',' ORDER BY SS.ID) AS SIPARISBELGEKODLARI
+                    FROM SIPARIS SS WHERE SS.ID IN (SELECT TD.SIPARISID FROM IRSALIYETALEPDETAY TD WHERE TD.IRSALIYETALEPID = T.ID)) O ON true
                 WHERE (@IrsType IS NULL OR T.IRSTYPE = @IrsType)
                   AND (@Durumu IS NULL OR T.DURUMU = @Durumu)" + Suzgec,
                 new { ID, IlkTarih, SonTarih, DepoID, IrsType, Durumu, CariID, BelgeKodu });
