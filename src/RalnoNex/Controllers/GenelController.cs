@@ -377,8 +377,8 @@ namespace RalnoNex.Controllers
             return result;
         }
 
-        [HttpGet("UserList")]
-        public async Task<IslemSonucu<List<User>>> UserList(string usercode, string password)
+        [HttpPost("UserList")]
+        public async Task<IslemSonucu<List<User>>> UserList([FromForm] string usercode, [FromForm] string password)
         {
             var result = await IslemYap(() => _u.GenelServis.UserList(usercode, password));
 
