@@ -9,7 +9,6 @@ using System.Net.Http;
 using System.Net.Http.Json;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
-using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Dapper;
 using Microsoft.AspNetCore.Hosting;
@@ -169,8 +168,8 @@ namespace RalnoNex.Tests
             Assert.Equal(new[] { fiyat }, await Idler("api/Genel/SettingsList?recordcount=0&name=fiyat"));
             Assert.Equal(new[] { kendi }, await Idler($"api/Genel/UserSettingsList?recordcount=0&userid={kullanici}"));
             var form = new FormUrlEncodedContent(new Dictionary<string, string> { ["usercode"] = "satis", ["password"] = "9" });
-            var kullanicilar = JsonNode.Parse(await (await Istemci.PostAsync("api/Genel/UserList", form)).Content.ReadAsStringAsync());
-            Assert.Equal(new[] { diger }, kullanicilar["sonuc"].AsArray().Select(s => (int)s["id"]));
+            var kullanicilar = (await Gonder(HttpMethod.Post, "api/Genel/UserList", form))["sonuc"].AsArray();
+            Assert.Equal(new[] { diger }, kullanicilar.Select(s => (int)s["id"]));
             Assert.Equal(2, (await Gonder(HttpMethod.Post, "api/Genel/UserList"))["sonuc"].AsArray().Count);
             var ayarlar = (await Getir($"api/Genel/UserElTerminaliSettings?userId={kullanici}"))["sonuc"].AsArray();
             Assert.Equal(new[] { "1", "1" }, ayarlar.Select(a => (string)a["value"]));

@@ -77,7 +77,7 @@ namespace RalnoNex.Tests
         /// </summary>
         protected async Task<JsonNode> Gonder(HttpMethod yontem, string url, object govde = null)
         {
-            var istek = new HttpRequestMessage(yontem, url) { Content = govde == null ? null : JsonContent.Create(govde) };
+            var istek = new HttpRequestMessage(yontem, url) { Content = govde as HttpContent ?? (govde == null ? null : JsonContent.Create(govde)) };
             var cevap = await Istemci.SendAsync(istek);
             var metin = await cevap.Content.ReadAsStringAsync();
             Assert.True(cevap.IsSuccessStatusCode, $"{(int)cevap.StatusCode} {metin}");
