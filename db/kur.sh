@@ -10,7 +10,11 @@ if ! command -v pg_ctlcluster >/dev/null || [ -z "$(ls /usr/lib/postgresql 2>/de
 fi
 surum=$(ls /usr/lib/postgresql | sort -n | tail -1)
 pg_lsclusters -h | grep -q "^$surum main" || pg_createcluster "$surum" main
-pg_lsclusters -h | grep -q "^$surum main .* online" || pg_ctlcluster "$surum" main start
+if ! pg_lsclusters -h | grep -q "^$surum main .* online"; then
+    # A machine restored from a snapshot may keep the socket lock of a server that no longer runs.
+    pgrep -x -r D,R,S postgres >/dev/null || rm -f /var/run/postgresql/.s.PGSQL.*
+    pg_ctlcluster "$surum" main start
+fi
 
 psql_pg() { su postgres -c "psql -v ON_ERROR_STOP=1 -q $*"; }
 psql_pg -c "\"DO \\\$\\\$ BEGIN IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname = 'ralnonex') THEN CREATE ROLE ralnonex LOGIN PASSWORD 'ralnonex'; END IF; END \\\$\\\$\""
