@@ -164,7 +164,7 @@ CREATE TABLE SIPARISDETAY (
     TOPLAMTUTAR double precision NOT NULL DEFAULT 0
 );
 
--- Stocks (issue 3): lookups, prices, barcodes, labels
+-- Stocks: lookups, prices, barcodes, labels
 
 CREATE TABLE DEPARTMAN (
     ID serial PRIMARY KEY,
@@ -246,7 +246,7 @@ CREATE TABLE BARKODBASIM (
     CREATEDATE timestamp NOT NULL DEFAULT now()
 );
 
--- Orders (issue 4): online orders, order requests
+-- Orders: online orders, order requests
 
 -- Orders from online platforms; ISTOPLANDI 1 once every line is picked (KARSILANANMIKTAR).
 CREATE TABLE ONLINESIPARIS (
@@ -307,7 +307,7 @@ CREATE TABLE SIPARISTALEPDETAY (
     OKUTMANO int NOT NULL DEFAULT 0
 );
 
--- Invoices (issue 5)
+-- Invoices
 
 CREATE TABLE FATURA (
     ID serial PRIMARY KEY,
@@ -412,7 +412,7 @@ CREATE TABLE FATURAONKAYIT (
     CHANGEUSERID int
 );
 
--- Dispatch notes (issue 6)
+-- Dispatch notes
 
 CREATE TABLE IRSALIYETALEP (
     ID serial PRIMARY KEY,
@@ -500,7 +500,7 @@ CREATE TABLE IRSALIYEDETAY (
     ALTISKONTOTUTAR double precision NOT NULL DEFAULT 0
 );
 
--- Stock counts (issue 7)
+-- Stock counts
 
 CREATE TABLE SAYIM (
     ID serial PRIMARY KEY,
@@ -525,7 +525,7 @@ CREATE TABLE SAYIMDETAY (
     BIRIMCARPAN double precision NOT NULL DEFAULT 1
 );
 
--- Shipments between warehouses (issue 8)
+-- Shipments between warehouses
 
 -- Warehouse transfer slips: picked (ISMALTOPLAMA), loaded (ISARACYUKLEME), accepted (ISSEVKKABUL);
 -- MIKROBELGENO: the document the slip was carried over as in the outside accounting system.
@@ -590,7 +590,7 @@ CREATE TABLE MASRAFTIPI (
     DAGILIMSEKLI int NOT NULL DEFAULT 0
 );
 
--- General and licensing (issue 9)
+-- General and licensing
 -- The warehouses each user may use; ISRAPOR marks those open to the user's reports.
 CREATE TABLE USERDEPO (
     ID serial PRIMARY KEY,
